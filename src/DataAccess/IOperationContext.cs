@@ -1,0 +1,11 @@
+using Calbevex.ExtApp.Job;
+
+namespace Calbevex.DataAccess
+{
+  public interface IOperationContext
+  {
+    IJobStatus JobInfo { get; }
+    int RecordNumber { get; }
+    string AttemptID { get; }
+  }
+}

@@ -1,0 +1,10 @@
+using Calbevex.ExtApp;
+using Calbevex.ExtApp.Job;
+
+namespace Calbevex.DataAccess.Product
+{
+  public interface IProductOperationContext : IOperationContext, IApiStatusSource
+  {
+    bool SetResponseField(ResponseField responseField);
+  }
+}
