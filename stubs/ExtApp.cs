@@ -1,5 +1,4 @@
-// Stand-in for the host's extension framework (Calbevex.ExtApp, Calbevex.ExtApp.Job), which this
-// project can't have: only what Calbevex.DataAccess and its users call.
+// Stand-in for the host's extension framework, which this project can't have: only what is called.
 namespace Calbevex.ExtApp
 {
   public abstract class App
@@ -26,13 +25,9 @@ namespace Calbevex.ExtApp
     protected Manifest(string appType, string apiVersion, string minimumApiVersion)
     {
       this.AppType = appType;
-      this.ApiVersion = apiVersion;
-      this.MinimumApiVersion = minimumApiVersion;
     }
 
     public string AppType { get; }
-    public string ApiVersion { get; }
-    public string MinimumApiVersion { get; }
     public ApiStatus LastError { get { return this.m_lastError; } }
 
     protected ApiStatus m_lastError = ApiStatus.Success;
@@ -52,8 +47,8 @@ namespace Calbevex.ExtApp
       public string ErrorMessage { get { return this.m_errorMsg; } }
       public string AdditionalInfo { get { return this.m_additionalInfo; } }
 
-      protected string m_errorMsg = string.Empty;
-      protected string m_additionalInfo = string.Empty;
+      protected string m_errorMsg;
+      protected string m_additionalInfo;
     }
   }
 }
