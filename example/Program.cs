@@ -27,7 +27,7 @@ string line;
 for (int record = 1; (line = Console.ReadLine()) != null; record++)
 {
   var context = new Context { RecordNumber = record };
-  var data = manifest.InputDataFieldList.Zip(line.Split(','), (field, value) => KeyValuePair.Create(field.Name, value));
+  var data = manifest.InputDataFieldList.Zip(line.Split(','), (field, value) => KeyValuePair.Create(field.Name, value)).ToList();
   product.ProcessData(null, context, new Dictionary<string, string>(data), new Dictionary<string, byte[]>());
   audit.OnPickScheduled(null, context);
   audit.ProcessAuditData(null, context, data.Select(item => KeyValuePair.Create(item.Key, (object)item.Value)).ToList(), false, null, null, null);
