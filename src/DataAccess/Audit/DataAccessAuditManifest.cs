@@ -1,5 +1,4 @@
 using Calbevex.ExtApp;
-using Calbevex.ExtApp.Job;
 
 namespace Calbevex.DataAccess.Audit
 {
